@@ -137,11 +137,11 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public bool isPlaying { get; private set; }
-
+		/// <summary>
+		/// Nothing is heard here.
+		/// </summary>
 		public void Play ()
 		{
-			isPlaying = true;
 		}
 	}
 
