@@ -5,7 +5,7 @@ public static partial class Levels
 {
 	static void Level4 ()
 	{
-		GameObject scene = Scene<scene4> ();
+		Scene<scene4> ();
 		// The shower and the towel wait right, below the arrow's hints, away from the washing spot
 		// (x -2.12 .. -0.42, y -1.15 .. 0.17); only one of them is draggable at a time.
 		Sprite ("shower", 2.7f, 0.5f).AddComponent<Drag_scene4> ();
