@@ -29,8 +29,9 @@ public class EffectsTests
 	[Fact]
 	public void TyresTurnAndTheBackgroundScrollsUntilItsLevelGoes ()
 	{
+		Game game = new Game (1);
 		Levels.background.SetTextureOffset ("_MainTex", new Vector2 (0.5f, 0f));
-		Game game = new Game (1).Do ("wait 2");
+		game.Do ("wait 2");
 		Assert.Equal (-245f * 2f, Game.Find ("tyer2").localEulerAngles.z, 5f);
 		Assert.NotEqual (0.5f, Levels.background.GetTextureOffset ("_MainTex").x);
 		game.Do ("wait 9", "click btnNext");

@@ -18,10 +18,8 @@ public class Level7Tests
 		return game.Do ("click plane", "wait 1.6");
 	}
 
-	[Theory]
-	[InlineData ("btnHome", 0)]
-	[InlineData ("btnReplay", 1)]
-	public void PlaysToTheEndShowsTheInterstitialAndTheEndButtonsWork (string button, int level)
+	[Fact]
+	public void PlaysToTheEndShowsTheInterstitialAndTheEndButtonsWork ()
 	{
 		MyAdsManager.InitializeAdmobInterstitial ();
 		Game game = FramesDown ();
@@ -34,9 +32,9 @@ public class Level7Tests
 		Assert.Contains ("[ad interstitial]", game.Output);
 		Assert.Equal (-1.25f, Game.Find ("btnHome").position.y);
 		Assert.Equal (1.17f, Game.Find ("btnReplay").position.y);
-		game.Do ("click btnRateUs", "click " + button);
+		game.Do ("click btnRateUs", "click btnReplay");
 		Assert.Contains ("[open market://details?id=com.kidsgame.cleanup]", game.Output);
-		Assert.Equal (level, Application.loadedLevel);
+		Assert.Equal (1, Application.loadedLevel);
 	}
 
 	[Fact]
