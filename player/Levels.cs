@@ -111,8 +111,7 @@ public static partial class Levels
 	}
 
 	/// <summary>
-	/// A sprite with a collider that the user can grab: the drag script adds one, or the tag says what
-	/// it is.
+	/// A tagged sprite with a collider, for the user to grab once a drag script is on it.
 	/// </summary>
 	static GameObject Item (string name, string tag, float x, float y, Transform parent = null)
 	{
