@@ -22,10 +22,6 @@ public static partial class Levels
 		}
 		Sprite ("stainBrush", -8f, -1.156451f);
 		Sprite ("waterBrush", -8f, -1.304916f);
-		float[,] stains = { { -1.5f, 0f }, { 3.67f, 0.36f }, { 2.29f, -1.1f }, { 0.45f, -1f }, { 2.18f, 0.7f }, { -0.42f, 0.8f }, { -3.13f, 0.66f } };
-		for (int i = 1; i <= 7; i++) {
-			Sprite ("stain" + i, stains [i - 1, 0], stains [i - 1, 1]);
-			Sprite ("Arrow" + i, stains [i - 1, 0], stains [i - 1, 1] + 0.6f, 0f);
-		}
+		Stains (-1.5f, 0f, 3.67f, 0.36f, 2.29f, -1.1f, 0.45f, -1f, 2.18f, 0.7f, -0.42f, 0.8f, -3.13f, 0.66f);
 	}
 }

@@ -7,15 +7,9 @@ public static partial class Levels
 	{
 		GameObject scene = Scene<scene5> ();
 		// Each stain lies in the middle of its brush zone, its hidden arrow above it.
-		float[,] stains = { { 1.65f, -0.64f }, { -0.62f, -0.73f }, { -3.13f, -0.74f }, { -1.68f, -1.19f }, { 1.15f, -1.19f } };
-		for (int i = 1; i <= 5; i++) {
-			Sprite ("stain" + i, stains [i - 1, 0], stains [i - 1, 1]);
-			Sprite ("Arrow" + i, stains [i - 1, 0], stains [i - 1, 1] + 0.7f, 0f);
-		}
+		Stains (1.65f, -0.64f, -0.62f, -0.73f, -3.13f, -0.74f, -1.68f, -1.19f, 1.15f, -1.19f);
 		// The rubbish lies along the floor, left of the basket (x 2.4 .. 4.56, y -2.85 .. -0.78).
-		for (int i = 1; i <= 5; i++) {
-			Item ("garbeg" + i, "garbeg", -4.5f + 1.3f * (i - 1), -2.4f).AddComponent<Drag_scene5> ();
-		}
+		Rubbish<Drag_scene5> (-4.5f, 1.3f, -2.4f);
 		// Two rows of six shirts hang in the columns that Done brings them back to, clear of the
 		// Next button's place at (4, 2.5) even at the top of their bounce.
 		float[] columns = { -3.959752f, -2.46f, -0.84f, 0.68f, 2.28f, 3.92f };

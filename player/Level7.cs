@@ -7,15 +7,9 @@ public static partial class Levels
 	{
 		GameObject scene = Scene<scene7> ();
 		// Each stain in the zone where the water brush scrubs it, clear of the zones beside it.
-		float[] stains = { -3.2f, -0.4f, 3.55f, -0.32f, 4.55f, 0.31f, -4.2f, 0.3f, -3.47f, -1.4f };
-		for (int i = 0; i < 5; i++) {
-			Sprite ("stain" + (i + 1), stains [2 * i], stains [2 * i + 1]);
-			Sprite ("Arrow" + (i + 1), stains [2 * i], stains [2 * i + 1] + 0.7f, 0f);
-		}
+		Stains (-3.2f, -0.4f, 3.55f, -0.32f, 4.55f, 0.31f, -4.2f, 0.3f, -3.47f, -1.4f);
 		// The litter along the bottom, right of the basket (x -4.82 to -2.61).
-		for (int i = 0; i < 5; i++) {
-			Item ("garbeg" + (i + 1), "garbeg", -1.8f + 1.2f * i, -2.6f).AddComponent<Drag_scene7> ();
-		}
+		Rubbish<Drag_scene7> (-1.8f, 1.2f, -2.6f);
 		for (int i = 1; i <= 8; i++) {
 			Button ("btn" + i, -5.4f + 1.2f * i, 2.5f, scene, "setBtns", i, false);
 		}

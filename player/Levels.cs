@@ -89,6 +89,27 @@ public static partial class Levels
 		return scene;
 	}
 
+	/// <summary>
+	/// The stains, numbered from 1, one at each x, y pair, with their hidden arrows just above them.
+	/// </summary>
+	static void Stains (params float[] places)
+	{
+		for (int i = 0; i < places.Length / 2; i++) {
+			Sprite ("stain" + (i + 1), places [2 * i], places [2 * i + 1]);
+			Sprite ("Arrow" + (i + 1), places [2 * i], places [2 * i + 1] + 0.7f, 0f);
+		}
+	}
+
+	/// <summary>
+	/// Five pieces of rubbish in a row from x, a step apart, each with the level's drag script.
+	/// </summary>
+	static void Rubbish<T> (float x, float step, float y) where T : Component
+	{
+		for (int i = 0; i < 5; i++) {
+			Item ("garbeg" + (i + 1), "garbeg", x + step * i, y).AddComponent<T> ();
+		}
+	}
+
 	static GameObject Script<T> (string name) where T : Component
 	{
 		GameObject gameObject = new GameObject (name);
