@@ -153,6 +153,7 @@ public class Drag_scene2 : MonoBehaviour
 							// the basket position set below instead of returning to pos.
 							Destroy (gameObject.GetComponent<Drag_scene2>());
 							Destroy (gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite> ().SortingOrder = gameObject.GetComponent<tk2dSprite> ().SortingOrder - 50;
 							gameObject.transform.localPosition = new Vector3(3.455251f ,-0.1562424f,0);
 							GameObject.Find ("scene2").GetComponent<scene2> ().moveToBaskit (gameObject.name);
 						}

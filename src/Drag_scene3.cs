@@ -226,6 +226,7 @@ public class Drag_scene3 : MonoBehaviour
 							}
 							else{
 								iTween.Stop(gameObject);
+								gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 								gameObject.transform.localPosition =pos;
 								Destroy(gameObject.GetComponent<Drag_scene3>());
 								Destroy(gameObject.GetComponent<BoxCollider>());
@@ -258,6 +259,7 @@ public class Drag_scene3 : MonoBehaviour
 							else{
 								Destroy(gameObject.GetComponent<Drag_scene3>());
 								Destroy(gameObject.GetComponent<BoxCollider>());
+								gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 								gameObject.transform.localPosition =pos;
 								GameObject.Find("scene3").GetComponent<scene3>().Done();
 							}

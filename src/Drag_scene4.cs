@@ -72,6 +72,7 @@ public class Drag_scene4 : MonoBehaviour
 								scene4.water1 =true;
 								Destroy(gameObject.GetComponent<Drag_scene4>());
 								Destroy(gameObject.GetComponent<BoxCollider>());
+								gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 								GameObject.Find("scene4").GetComponent<scene4>().enableTowel();
 								gameObject.transform.localPosition =pos;
 								// The particles are stopped here as well, because the removed
@@ -104,6 +105,7 @@ public class Drag_scene4 : MonoBehaviour
 								scene4.water2 =true;
 								Destroy(gameObject.GetComponent<Drag_scene4>());
 								Destroy(gameObject.GetComponent<BoxCollider>());
+								gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 								GameObject.Find("scene4").GetComponent<scene4>().enableTowel();
 								gameObject.transform.localPosition =pos;
 								GameObject.Find("Particle System").GetComponent<ParticleSystem>().Stop();
@@ -136,6 +138,7 @@ public class Drag_scene4 : MonoBehaviour
 							scene4.water3 =true;
 							Destroy(gameObject.GetComponent<Drag_scene4>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 							GameObject.Find("scene4").GetComponent<scene4>().enableTowel();
 							GameObject.Find("Particle System").GetComponent<ParticleSystem>().Stop();
 							gameObject.transform.localPosition =pos;
@@ -168,6 +171,7 @@ public class Drag_scene4 : MonoBehaviour
 							scene4.towel1 =true;
 							Destroy(gameObject.GetComponent<Drag_scene4>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 
 							// The dried item shrinks to nothing over one second while the next
 							// item grows to full size, so only one item is visible at a time.
@@ -205,6 +209,7 @@ public class Drag_scene4 : MonoBehaviour
 							scene4.towel2 =true;
 							Destroy(gameObject.GetComponent<Drag_scene4>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 
 							iTween.ScaleTo(GameObject.Find("vegetable2"),iTween.Hash("x",0f,"y",0f,"time",1.0f));
 							iTween.ScaleTo(GameObject.Find("vegetable3"),iTween.Hash("x",1,"y",1f,"time",1.0f));
@@ -241,9 +246,10 @@ public class Drag_scene4 : MonoBehaviour
 							
 						}
 						else{
-							scene4.towel1 =true;
+							scene4.towel3 =true;
 							Destroy(gameObject.GetComponent<Drag_scene4>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite>().SortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder -50;
 							
 							iTween.ScaleTo(GameObject.Find("vegetable3"),iTween.Hash("x",0f,"y",0f,"time",1.0f));
 							

@@ -130,6 +130,7 @@ public class Drag_scene5 : MonoBehaviour {
 							// position set next.
 							Destroy(gameObject.GetComponent<Drag_scene5>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite> ().SortingOrder = gameObject.GetComponent<tk2dSprite> ().SortingOrder - 50;
 							gameObject.transform.localPosition = new Vector3(3.455251f,-0.1562424f,0);
 							GameObject.Find("scene5").GetComponent<scene5>().moveToBaskit(gameObject.name);
 						}

@@ -175,6 +175,7 @@ public class Drag_scene6 : MonoBehaviour {
 							// instead of returning to pos.
 							Destroy(gameObject.GetComponent<Drag_scene6>());
 							Destroy(gameObject.GetComponent<BoxCollider>());
+							gameObject.GetComponent<tk2dSprite>().SortingOrder=((gameObject.GetComponent<tk2dSprite>().SortingOrder)-50);
 							gameObject.transform.localPosition=new Vector3(3.455251f,-0.1562424f,0);
 							GameObject.Find("scene6").GetComponent<scene6>().moveToBaskit(gameObject.name);
 							

@@ -181,6 +181,7 @@ if (transform.tag == "garbeg") {
 
 							Destroy (gameObject.GetComponent<Drag_scene7> ());
 							Destroy (gameObject.GetComponent<BoxCollider> ());
+							gameObject.GetComponent<tk2dSprite> ().SortingOrder = gameObject.GetComponent<tk2dSprite> ().SortingOrder - 50;
 							gameObject.transform.localPosition = new Vector3 (-3.76079f, -1.182413f, 0f);
 							GameObject.Find ("scene7").GetComponent<scene7> ().moveToBaskit (gameObject.name);
 						}

@@ -31,7 +31,8 @@ public class ExitDialog : MonoBehaviour
 
 	void BtnRate(){
 		GameManager.Instance.b_ExitDialogEnable = false;
-		// Unlike BtnNo, this does not re-enable the play and rate buttons.
+		GameObject.Find ("btnPlay").GetComponent<tk2dButton> ().enabled = true;
+		GameObject.Find ("btnRateUs").GetComponent<tk2dButton> ().enabled = true;
 		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (10f, 0f, 0f), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", "", "oncompletetarget", gameObject));
 	}
 

@@ -21,7 +21,7 @@ public class scene1 : MonoBehaviour {
 
 		GameObject.Find("endparticles4").GetComponent<ParticleSystem>().Play();
 
-		iTween.MoveTo(GameObject.Find("btnNext"),iTween.Hash("y",0f,"time",1f,"delay",0f,"easetype",iTween.EaseType.easeInElastic,"oncomplete","stopTyre","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("btnNext"),iTween.Hash("y",0f,"time",1f,"delay",0f,"easetype",iTween.EaseType.easeInElastic,"oncomplete","","oncompletetarget",gameObject));
 		Done();
 	}
 

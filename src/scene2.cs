@@ -127,7 +127,7 @@ public class scene2 : MonoBehaviour {
 
 		iTween.MoveTo(GameObject.Find("waterBrush"),iTween.Hash("x",8.88549f,"y",-1.304916f,"time",1f,"delay",0f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete",string.Empty,"oncompletetarget",gameObject));
 
-		iTween.MoveTo(GameObject.Find("btnNext"),iTween.Hash("x",4f,"time",1f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","addDragOnWaterBrush","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("btnNext"),iTween.Hash("x",4f,"time",1f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete",string.Empty,"oncompletetarget",gameObject));
 
 		GameObject.Find("endparticles4").GetComponent<ParticleSystem>().Play();
 	}

@@ -74,6 +74,7 @@ public class scene3 : MonoBehaviour
 		if(crackColor>=1f)
 		{
 			GameObject.Find("wallcrack2").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
+			iTween.Stop(GameObject.Find("tool1"));
 			iTween.MoveTo(GameObject.Find("tool1"), iTween.Hash("x", 2,"y",-8.33f,"time", 1, "delay", 0.0f, "easetype", iTween.EaseType.linear,"oncomplete", string.Empty, "oncompletetarget", this.gameObject));		
 			for(int i = 1; i <= 6; i++)
 			{

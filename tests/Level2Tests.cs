@@ -15,6 +15,7 @@ public class Level2Tests
 		for (int i = 1; i <= 4; i++) {
 			game.Do ("drag garbeg" + i + " 3.4 -2", "wait 1.2");
 		}
+		Assert.Equal (0, Game.Sprite ("garbeg4").SortingOrder);
 		game.Do ("wait 1.2", "drag stainBrush -1.5 0 1", "drag stainBrush 3.67 0.36 1", "drag stainBrush 2.29 -1.1 1", "wait 2.2");
 		Assert.Equal (7.492332f, Game.Find ("stainBrush").position.x);
 		game.Do ("drag waterBrush 0.45 -1 1", "drag waterBrush 2.18 0.7 1", "drag waterBrush -0.42 0.8 1", "drag waterBrush -3.13 0.66 1", "wait 2.2");

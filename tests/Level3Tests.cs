@@ -22,6 +22,8 @@ public class Level3Tests
 		Assert.Equal (1, Game.Sprite ("tool2").spriteId);
 		game.Do ("drag tool2 0 1 1", "drag roller 0 1 1", "wait 2.2");
 		Assert.True (Game.Sprite ("paint").color.a > 1f);
+		Assert.Equal (0, Game.Sprite ("tool2").SortingOrder);
+		Assert.Equal (0, Game.Sprite ("roller").SortingOrder);
 		game.Do ("click btnNext");
 		Assert.Equal (4, Application.loadedLevel);
 	}

@@ -13,6 +13,7 @@ public class Level5Tests
 		}
 		game.Do ("wait 1.2");
 		Assert.Equal (new Vector3 (3.455251f, -2.05f, 0f), Game.Find ("garbeg5").position);
+		Assert.Equal (0, Game.Sprite ("garbeg5").SortingOrder);
 		for (int i = 1; i <= 12; i++) {
 			game.Do ("click shirt" + i);
 		}

@@ -11,6 +11,7 @@ public class Level6Tests
 	{
 		Game game = new Game (6).Do (rubbish).Do ("wait 2.5");
 		Assert.Equal (-3.492332f, Game.Find ("waterBrush").position.x);
+		Assert.Equal (0, Game.Sprite ("garbeg5").SortingOrder);
 		// stain4 before the last of stain1 to stain3: only their zones bring the stain brush in.
 		game.Do ("drag waterBrush 1.65 -0.64 1", "drag waterBrush -0.62 -0.73 1", "drag waterBrush -0.28 0.74 1", "drag waterBrush -3.13 -0.74 1", "wait 2.5");
 		Assert.Equal (-3.483752f, Game.Find ("stainBrush").position.x);

@@ -24,6 +24,7 @@ public class Level7Tests
 		MyAdsManager.InitializeAdmobInterstitial ();
 		Game game = FramesDown ();
 		Assert.Equal (0f, Game.Find ("fram2").position.y);
+		Assert.Equal (0, Game.Sprite ("garbeg5").SortingOrder);
 		game.Do ("drag wing1 -1.35 1.1", "drag wing2 -1.35 -0.6", "drag glue -1.6 0.2", "wait 1.6", "drag glue -1.6 0.2", "wait 5.2");
 		Assert.Equal (1f, Game.Sprite ("wing2a").color.a);
 		Assert.Equal (1f, Game.Sprite ("plane1 (1)").color.a);

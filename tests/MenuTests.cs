@@ -40,6 +40,7 @@ public class MenuTests
 		game.Do ("key Escape", "wait 0.5", "click BtnRate", "wait 0.5");
 		Assert.Equal (10f, Game.Find ("ExitDialog").position.x);
 		Assert.False (GameManager.Instance.b_ExitDialogEnable);
+		Assert.True (GameObject.Find ("btnPlay").GetComponent<tk2dButton> ().enabled && GameObject.Find ("btnRateUs").GetComponent<tk2dButton> ().enabled);
 		game.Do ("click BtnYes", "key Escape", "wait 0.5", "click BtnYes");
 		Assert.True (Engine.HasQuit);
 	}
@@ -58,7 +59,8 @@ public class MenuTests
 		Game game = new Game ().Do ("click btnPlay", "wait 10.1");
 		Assert.Equal (20.12f, Game.Find ("truck").position.x);
 		float angle = Game.Find ("tyer1").localEulerAngles.z;
-		game.Do ("click btnNext", "wait 1");
+		game.Do ("click btnNext", "wait 3");
+		Assert.Equal (2, game.Output.Split ("level Complate").Length);
 		Assert.Equal (angle, Game.Find ("tyer1").localEulerAngles.z);
 		Assert.True (GameObject.Find ("endparticles4").GetComponent<ParticleSystem> ().isPlaying);
 		Assert.Equal (0f, Game.Find ("btnNext").position.y);
