@@ -24,7 +24,8 @@ public class Level4Tests
 		game.Do ("drag shower -1.27 -0.49 2", "drag towel -1.27 -0.49 2", "drag shower -1.27 -0.49 2", "drag towel -1.27 -0.49 1.2", "wait 2");
 		Assert.True (Game.Sprite ("water3").color.a <= 0f);
 		Assert.Equal (0f, Game.Find ("vegetable3").localScale.x);
-		Assert.Equal (0, Game.Sprite ("shower").SortingOrder + Game.Sprite ("towel").SortingOrder);
+		Assert.Equal (0, Game.Sprite ("shower").SortingOrder);
+		Assert.Equal (0, Game.Sprite ("towel").SortingOrder);
 		Assert.Contains ("Done", game.Output);
 		Assert.Equal (6f, Game.Find ("fram1").position.y);
 		Assert.Equal (new Vector3 (4f, 2.5f, 0f), Game.Find ("btnNext").position);
