@@ -1,4 +1,4 @@
-// Job 14: each effect moves, scales, turns or scrolls its object over frames, as its code says.
+// Each effect moves, scales, turns or scrolls its object over frames, as its code says.
 using UnityEngine;
 using Xunit;
 

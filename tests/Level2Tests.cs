@@ -1,4 +1,4 @@
-// Job 7 and the ad at level 2's Next (job 13), with the paths a drag rests on.
+// Level 2 and the ad at its Next, with the paths a drag rests on.
 using UnityEngine;
 using Xunit;
 

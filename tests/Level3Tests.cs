@@ -1,4 +1,4 @@
-// Job 8, and level 3 loading the interstitial once myad is set (job 13).
+// Level 3, and its loading of the interstitial once myad is set.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Job 9 and its error paths: level 4's shower and towel, through the player.
+// Level 4's shower and towel through the player, and their error paths.
 using UnityEngine;
 using Xunit;
 

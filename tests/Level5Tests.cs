@@ -1,4 +1,4 @@
-// Job 10 and its error paths: level 5's rubbish, shirts and brushes, through the player.
+// Level 5's rubbish, shirts and brushes through the player, and their error paths.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Job 11: level 6 through the player, then its error paths.
+// Level 6 through the player, then its error paths.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Jobs 12 and 13: level 7 through the player, its end with the interstitial, then its error paths.
+// Level 7 through the player, its end with the interstitial, then its error paths.
 using UnityEngine;
 using Xunit;
 

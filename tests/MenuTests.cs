@@ -1,4 +1,4 @@
-// Jobs 1 to 6: the start, the menu, its exit dialog and toast, and level 1, through the player.
+// The start, the menu, its exit dialog and toast, and level 1, through the player.
 using UnityEngine;
 using Xunit;
 
