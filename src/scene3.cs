@@ -48,9 +48,7 @@ public class scene3 : MonoBehaviour
 			Destroy(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>());
 		}
 		GameObject.Find("Arrow").transform.position=new Vector2(pX,pY);
-		#region
 		GameObject.Find("Arrow").AddComponent<DownArrowEffect>();
-		#endregion
 		// Sorting order 700 keeps the arrow drawn above the scene sprites.
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().SortingOrder=700;
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1);
@@ -103,7 +101,7 @@ public class scene3 : MonoBehaviour
 	}
 	public void enableDragKandi(){
 		GameObject.Find("tool2").AddComponent<Drag_scene3>();
-		GameObject.Find("tool2").AddComponent<ScaleBtnEffect>();;
+		GameObject.Find("tool2").AddComponent<ScaleBtnEffect>();
 	}
 	void btnWall()
 	{

@@ -28,9 +28,7 @@ public class scene4 : MonoBehaviour
 			Destroy(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>());
 		}
 		GameObject.Find("Arrow").transform.position=new Vector2(pX,pY);
-		#region
 		GameObject.Find("Arrow").AddComponent<DownArrowEffect>();
-		#endregion
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().SortingOrder=700;
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1);
 	}

@@ -31,9 +31,7 @@ public class scene6 : MonoBehaviour
 			Destroy(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>());
 		}
 		GameObject.Find("Arrow").transform.position=new Vector2(pX,pY);
-		#region
 		GameObject.Find("Arrow").AddComponent<DownArrowEffect>();
-		#endregion
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().SortingOrder=700;
 		GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1);
 	}
